@@ -1,4 +1,6 @@
-// Stand-in for the chart library's axis: it holds what is set on it.
+// Stand-in for the chart library's axis: it holds what is set on it, and maps a data value to
+// its place along the axis for FlexChart's drawing.
+using System;
 using C1.Chart;
 
 namespace C1.Win.Chart
@@ -29,5 +31,13 @@ namespace C1.Win.Chart
         /// <summary>NaN keeps the axis linear; a number makes it logarithmic.</summary>
         public double LogBase { get; set; } = double.NaN;
 
+        /// <summary>Where a value lies from Min (0) to Max (1), or from Max to Min when reversed.</summary>
+        internal double Fraction(double value)
+        {
+            var fraction = double.IsNaN(LogBase)
+                ? (value - Min) / (Max - Min)
+                : (Math.Log(value, LogBase) - Math.Log(Min, LogBase)) / (Math.Log(Max, LogBase) - Math.Log(Min, LogBase));
+            return Reversed ? 1 - fraction : fraction;
+        }
     }
 }

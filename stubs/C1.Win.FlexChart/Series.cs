@@ -1,5 +1,5 @@
 // Stand-in for the chart library's series and the parts that hang from it or from the chart:
-// they hold what is set on them.
+// they hold what is set on them for FlexChart's drawing.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -23,12 +23,18 @@ namespace C1.Win.Chart
         public string Tooltip { get; set; }
     }
 
-    /// <summary>The chart's series.</summary>
+    /// <summary>The chart's series; adding one repaints the chart.</summary>
     public class SeriesCollection : Collection<Series>
     {
         private readonly FlexChart _chart;
 
         internal SeriesCollection(FlexChart chart) { _chart = chart; }
+
+        protected override void InsertItem(int index, Series item)
+        {
+            base.InsertItem(index, item);
+            _chart.Invalidate();
+        }
     }
 
     public class ChartStyle
