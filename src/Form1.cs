@@ -279,6 +279,10 @@ namespace C1FlexChartDFProblem
             axisY2.LabelMin = false;
             axisY2.LabelMax = false;
 
+            //remove the lines of an earlier plot, so that they are not drawn twice
+            foreach (var oldSeries in fx1.Series.Where(s => s.DataSource != null).ToList())
+                fx1.Series.Remove(oldSeries);
+
             //first we add the primary axis series
             var keysPrimary = _primaryAxisSeries.Keys.OrderBy(x => x).ToArray();
             foreach (var line in keysPrimary)
