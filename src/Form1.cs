@@ -35,12 +35,12 @@ namespace C1FlexChartDFProblem
             return passToCoverage * Math.Pow(passesMinimum, (4.0 * (designFactor - 0.5 + 0.00123 * k)));
         }
 
-        private double calcPasses(bool isFirsCrack, double passtoCover, double designFactor, double k)
+        private double calcPasses(bool isFirstCrack, double passToCoverage, double designFactor, double k)
         {
-            if (isFirsCrack)
-                return firstCrackPasses(passtoCover, designFactor, k);
+            if (isFirstCrack)
+                return firstCrackPasses(passToCoverage, designFactor, k);
             else
-                return shatteredSlabPasses(passtoCover, designFactor, k);
+                return shatteredSlabPasses(passToCoverage, designFactor, k);
         }
 
         /// <summary>
