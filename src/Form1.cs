@@ -54,7 +54,6 @@ namespace C1FlexChartDFProblem
 
             // The K list depends on the criterion, while the P/C list is shared by both.
             var kValues = isFirstCrack ? _kValuesFirstCrack : _kValuesShatteredSlab;
-            var totalSeries = (double)kValues.Count + _passToCoverageValues.Count;
 
             // loop through the pass to coverage values to generate primary axis series
             foreach(double passToCoverageValue in _passToCoverageValues)
