@@ -214,10 +214,9 @@ namespace C1FlexChartDFProblem
             //set the x-axis properties so that normal x data lands directly in the middle of the plot area
             //custom axis properties will be added to each secondary line series
             var axisX = fx1.AxisX;
-            // These literals equal designFactorMinimum and designFactorMaximum and match axisX2's
-            // range, so both families share one design-factor span.
-            axisX.Min = 0.5;
-            axisX.Max = 2.0;
+            // The same range as axisX2's, so both families share one design-factor span.
+            axisX.Min = designFactorMinimum;
+            axisX.Max = designFactorMaximum;
             axisX.MajorTickMarks = TickMark.None;
             axisX.MinorTickMarks = TickMark.None;
             axisX.AxisLine = false;
